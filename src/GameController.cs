@@ -719,7 +719,7 @@ public class GameController : MonoBehaviour
           }
           else if (ITEM_DENG == itemStatus)
           {
-            World.addCoinNumber(5);
+            World.addCoinNumber(4);
           }
           else if (ITEM_HUANGGUAN == itemStatus)
           {

@@ -150,14 +150,14 @@ public class World
 	/// unless this runs.
 	/// </summary>
 	public static void setCoinNumber() {
-		PlayerPrefs.SetInt(CoinNumberString, CoinNumber);
+		PlayerPrefs.SetInt(CoinNumberString, getCoinNumber());
 	}
 
 	/// <summary>
 	/// No cap is applied here; getCoinNumberLimit only describes the limit.
 	/// </summary>
 	public static void addCoinNumber(int number) {
-		CoinNumber += number;
+		CoinNumber = getCoinNumber() + number;
 	}
 
 	public static void handlerCoinFall() {

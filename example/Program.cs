@@ -1,0 +1,39 @@
+// Runs the game from typed commands, one a line: tap NAME, tap X Y, wait S, pause, quit.
+using System;
+using System.Globalization;
+
+public static class Program
+{
+	public static void Main()
+	{
+		Game game = new Game { Paced = true };
+		Console.WriteLine("start");
+		Console.WriteLine(game.Report());
+		string line;
+		while ((line = Console.ReadLine()) != null)
+		{
+			string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			if (words.Length == 0) continue;
+			if (words[0] == "quit") break;
+			if (words[0] == "tap" && words.Length == 3) game.Tap(Number(words[1]), Number(words[2]));
+			else if (words[0] == "tap" && words.Length == 2) game.Tap(words[1]);
+			else if (words[0] == "wait" && words.Length == 2) game.Wait(Number(words[1]));
+			else if (words[0] == "pause") game.Pause();
+			else
+			{
+				Console.WriteLine("commands: tap NAME, tap X Y, wait S, pause, quit");
+				continue;
+			}
+			Console.WriteLine("> " + line.Trim());
+			Console.WriteLine(game.Report());
+		}
+		game.Quit();
+		Console.WriteLine("quit");
+		Console.WriteLine(game.Report());
+	}
+
+	private static float Number(string word)
+	{
+		return float.Parse(word, CultureInfo.InvariantCulture);
+	}
+}
