@@ -1,7 +1,6 @@
 // The host's part of running the game: the engine's loop in frames of 0.02 s, taps, the
 // application messages, the plain physics and pusher, and the screen and speaker as text.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
@@ -21,13 +20,17 @@ public class Game
 	private readonly System.Random jostle = new System.Random(1);
 	private readonly Dictionary<GameObject, string> shown = new Dictionary<GameObject, string>();
 
-	/// <summary>Builds the scene on a screen of that size, wakes every behaviour and runs the first frame.</summary>
+	/// <summary>
+	/// Builds the scene on a screen of that size, wakes every behaviour and runs the first two
+	/// frames: the welcome text shows in the second what the first one's OnGUI worked out.
+	/// </summary>
 	public Game(int width = 480, int height = 800)
 	{
 		PlayerLoop.Reset();
 		Screen.resolution = new Resolution { width = width, height = height };
 		Controller = Scene.Build();
 		PlayerLoop.Awake();
+		Frame();
 		Frame();
 	}
 

@@ -1,5 +1,9 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -10,19 +14,43 @@ using UnityEngine;
 /// </summary>
 public static class Run
 {
+	private static readonly List<KeyValuePair<FieldInfo, object>> initial = new List<KeyValuePair<FieldInfo, object>>();
+
+	/// <summary>The game's static fields as they are before any of its code has run.</summary>
+	static Run()
+	{
+		foreach (Type type in typeof(GameController).Assembly.GetTypes())
+		{
+			RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+			foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			{
+				if (!f.IsLiteral && !f.IsInitOnly) initial.Add(new KeyValuePair<FieldInfo, object>(f, Copy(f.GetValue(null))));
+			}
+		}
+	}
+
+	private static object Copy(object value)
+	{
+		if (value is ArrayList) return new ArrayList((ArrayList)value);
+		return value is Array ? ((Array)value).Clone() : value;
+	}
+
+	private static void Reset()
+	{
+		foreach (KeyValuePair<FieldInfo, object> field in initial) field.Key.SetValue(null, Copy(field.Value));
+	}
+
 	public static void NewPrefs()
 	{
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE",
 			Path.Combine(Path.GetTempPath(), "coinpusher-" + Guid.NewGuid().ToString("N") + ".txt"));
+		Reset();
 	}
 
 	/// <summary>A new start of the player on the same PlayerPrefs file.</summary>
 	public static Game Start(int width = 480, int height = 800)
 	{
-		foreach (Type type in typeof(GameController).Assembly.GetTypes())
-		{
-			if (type.TypeInitializer != null) type.TypeInitializer.Invoke(null, null);
-		}
+		Reset();
 		return new Game(width, height);
 	}
 
