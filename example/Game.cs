@@ -95,7 +95,9 @@ public class Game
 	{
 		float dt = Time.deltaTime;
 		bool leftWall = Raised("Wall1"), rightWall = Raised("Wall2");
-		foreach (GameObject o in GameObject.scene.Where(o => o.rigidbody != null).ToList())
+		List<GameObject> bodies = GameObject.scene.Where(o => o.rigidbody != null).ToList();
+		resting.IntersectWith(bodies);
+		foreach (GameObject o in bodies)
 		{
 			Vector3 p = o.transform.position;
 			if (resting.Contains(o))

@@ -15,13 +15,13 @@ public static class Program
 			string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length == 0) continue;
 			if (words[0] == "quit") break;
-			if (words[0] == "tap" && words.Length == 3) game.Tap(Number(words[1]), Number(words[2]));
-			else if (words[0] == "tap" && words.Length == 2) game.Tap(words[1]);
-			else if (words[0] == "wait" && words.Length == 2) game.Wait(Number(words[1]));
-			else if (words[0] == "pause") game.Pause();
-			else
+			try
 			{
-				Console.WriteLine("commands: tap NAME, tap X Y, wait S, pause, quit");
+				Run(game, words);
+			}
+			catch (Exception e) when (e is ArgumentException || e is FormatException)
+			{
+				Console.WriteLine(e.Message + "; commands: tap NAME, tap X Y, wait S, pause, quit");
 				continue;
 			}
 			Console.WriteLine("> " + line.Trim());
@@ -30,6 +30,15 @@ public static class Program
 		game.Quit();
 		Console.WriteLine("quit");
 		Console.WriteLine(game.Report());
+	}
+
+	private static void Run(Game game, string[] words)
+	{
+		if (words[0] == "tap" && words.Length == 3) game.Tap(Number(words[1]), Number(words[2]));
+		else if (words[0] == "tap" && words.Length == 2) game.Tap(words[1]);
+		else if (words[0] == "wait" && words.Length == 2) game.Wait(Number(words[1]));
+		else if (words[0] == "pause" && words.Length == 1) game.Pause();
+		else throw new ArgumentException("not a command: " + string.Join(" ", words));
 	}
 
 	private static float Number(string word)

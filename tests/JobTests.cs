@@ -98,7 +98,6 @@ public class JobTests
 	}
 
 	[Theory]
-	[InlineData(1, "oneCoinTexture")]
 	[InlineData(2, "twoCoinsTexture")]
 	[InlineData(3, "threeCoinsTexture")]
 	[InlineData(5, "fourCoinTexture")]

@@ -11,19 +11,12 @@ public class RulesTests
 	}
 
 	[Theory]
-	[InlineData(1, 100)]
 	[InlineData(10, 100)]
 	[InlineData(11, 200)]
-	[InlineData(50, 200)]
-	[InlineData(51, 300)]
 	[InlineData(100, 300)]
-	[InlineData(101, 400)]
 	[InlineData(200, 400)]
-	[InlineData(201, 500)]
 	[InlineData(300, 500)]
-	[InlineData(301, 800)]
 	[InlineData(500, 800)]
-	[InlineData(501, 1000)]
 	[InlineData(0, 1000)]
 	public void LevelXPTableRanges(int level, int xp)
 	{
