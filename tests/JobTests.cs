@@ -168,7 +168,7 @@ public class JobTests
 		Assert.False(World.WallShow);
 		Assert.Contains("GuitercoinTexture", Animation.started);
 		Assert.Contains("DropCoinFailedSound", AudioSource.started);
-		game.Report();
+		game.Report(); // the sounds and animations so far are told, and forgotten
 		Run.Fall(game, new Deng(Run.OverSide(), World.RED));
 		Assert.Equal(0, World.getPrizes(GameController.ITEM_DENG, World.RED));
 		Assert.DoesNotContain("GuitercoinTexture", Animation.started);
