@@ -19,6 +19,7 @@ public class Game
 	private readonly HashSet<GameObject> resting = new HashSet<GameObject>();
 	private readonly System.Random jostle = new System.Random(1);
 	private readonly Dictionary<GameObject, string> shown = new Dictionary<GameObject, string>();
+	private readonly GameObject leftWall, rightWall;
 
 	/// <summary>
 	/// Builds the scene on a screen of that size, wakes every behaviour and runs the first two
@@ -29,6 +30,8 @@ public class Game
 		PlayerLoop.Reset();
 		Screen.resolution = new Resolution { width = width, height = height };
 		Controller = Scene.Build();
+		leftWall = GameObject.Find("Wall1");
+		rightWall = GameObject.Find("Wall2");
 		PlayerLoop.Awake();
 		Frame();
 		Frame();
@@ -80,10 +83,9 @@ public class Game
 		PlayerLoop.SendAll("OnApplicationQuit");
 	}
 
-	private bool Raised(string wall)
+	private static bool Raised(GameObject wall)
 	{
-		GameObject o = GameObject.scene.Find(w => w.name == wall);
-		return o.transform.position.y > Scene.WallBottom + 5;
+		return wall.transform.position.y > Scene.WallBottom + 5;
 	}
 
 	/// <summary>
@@ -94,7 +96,7 @@ public class Game
 	private void Physics()
 	{
 		float dt = Time.deltaTime;
-		bool leftWall = Raised("Wall1"), rightWall = Raised("Wall2");
+		bool leftUp = Raised(leftWall), rightUp = Raised(rightWall);
 		List<GameObject> bodies = GameObject.scene.Where(o => o.rigidbody != null).ToList();
 		resting.IntersectWith(bodies);
 		foreach (GameObject o in bodies)
@@ -104,8 +106,8 @@ public class Game
 			{
 				p.z += PushSpeed * dt;
 				p.x += (float)(jostle.NextDouble() * 2 - 1) * Jostle;
-				if (leftWall) p.x = Math.Min(p.x, LeftSide - 0.01f);
-				if (rightWall) p.x = Math.Max(p.x, RightSide + 0.01f);
+				if (leftUp) p.x = Math.Min(p.x, LeftSide - 0.01f);
+				if (rightUp) p.x = Math.Max(p.x, RightSide + 0.01f);
 				if (p.z > Front || p.x > LeftSide || p.x < RightSide)
 				{
 					resting.Remove(o);

@@ -12,6 +12,7 @@ namespace UnityEngine
 		{
 			GameObject source = (GameObject)original;
 			GameObject copy = new GameObject(source.name + "(Clone)");
+			copy.components.Clear();
 			foreach (Component c in source.components)
 			{
 				copy.Add(c.CopyFor(copy));
@@ -46,7 +47,6 @@ namespace UnityEngine
 		internal T Add<T>(T component) where T : Component
 		{
 			component.gameObject = this;
-			components.RemoveAll(c => c is Transform && component is Transform);
 			components.Add(component);
 			return component;
 		}

@@ -9,6 +9,7 @@ namespace UnityEngine
 	{
 		internal const float FrameTime = 0.02f;
 		private static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
+		private static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo> methods = new Dictionary<KeyValuePair<Type, string>, MethodInfo>();
 
 		/// <summary>An empty engine, as at the start of the player.</summary>
 		internal static void Reset()
@@ -27,8 +28,14 @@ namespace UnityEngine
 		/// <summary>Calls the parameterless method of that name, private ones too, if the behaviour has it.</summary>
 		internal static void Send(object target, string message)
 		{
-			MethodInfo method = target.GetType().GetMethod(message,
-				BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+			KeyValuePair<Type, string> key = new KeyValuePair<Type, string>(target.GetType(), message);
+			MethodInfo method;
+			if (!methods.TryGetValue(key, out method))
+			{
+				method = key.Key.GetMethod(message,
+					BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+				methods[key] = method;
+			}
 			if (method != null)
 			{
 				method.Invoke(target, BindingFlags.DoNotWrapExceptions, null, null, null);
