@@ -397,7 +397,6 @@ public class GameController : MonoBehaviour
     World.EnableFallDownStartTime = curTime;
 		
 		//第一次，不收金币
-    World.IncrementCoinDuration = 30 * 1000;
     World.IncrementCoinStartTime = curTime;
   }
 

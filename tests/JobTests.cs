@@ -210,12 +210,15 @@ public class JobTests
 	public void ACoinComesBackEachPeriodUnderTheLimit(int coins, int coinsAfter)
 	{
 		PlayerPrefs.SetInt("CoinNumber", coins);
-		Game game = Run.Play();
-		World.IncrementCoinStartTime = Environment.TickCount - World.IncrementCoinDuration - 1;
+		SetAll(GameController.ITEM_JIEZHI, 6);
+		Game game = Run.Start();
+		Assert.Contains("While playing : 12 seconds/per coin", Text("GUI_Welcome"));
+		game.Tap("intro_continue");
+		World.IncrementCoinStartTime -= 12001;
 		game.Frame();
 		Assert.Equal(coinsAfter, World.getCoinNumber());
 		Assert.Equal(coins < coinsAfter, AudioSource.started.Contains("EarnCoinSound"));
-		Assert.InRange(int.Parse(Text("last_coin_second")), 29, 30);
+		Assert.InRange(int.Parse(Text("last_coin_second")), 11, 12);
 	}
 
 	[Fact]
