@@ -71,10 +71,11 @@ public class Game
 		Tap(r.x + r.width / 2, Screen.currentResolution.height - (r.y + r.height / 2));
 	}
 
-	/// <summary>The player leaves and comes back.</summary>
+	/// <summary>The player leaves and comes back: as at the start, the welcome text shows in the second frame.</summary>
 	public void Pause()
 	{
 		PlayerLoop.SendAll("OnApplicationPause");
+		Frame();
 		Frame();
 	}
 
@@ -135,7 +136,8 @@ public class Game
 
 	/// <summary>
 	/// What the screen and the speaker show since the last report: animations and sounds started,
-	/// the text or texture of each shown GUIText or GUITexture that changed, and a status line.
+	/// the text or texture of each shown GUIText or GUITexture that changed, and a status line that
+	/// ends in "walls up" while the castle walls stand raised.
 	/// </summary>
 	public string Report()
 	{
@@ -157,6 +159,7 @@ public class Game
 		{
 			s.Append(" " + kind.Key + " " + kind.Count());
 		}
+		if (Raised(leftWall) && Raised(rightWall)) s.Append(", walls up");
 		return s.ToString();
 	}
 

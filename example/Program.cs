@@ -1,12 +1,13 @@
-// Runs the game from typed commands, one a line: tap NAME, tap X Y, wait S, pause, quit.
+// Runs the game on a screen of WIDTH x HEIGHT (the two arguments, 480 x 800 when none) from
+// typed commands, one a line: tap NAME, tap X Y, wait S, pause, quit.
 using System;
 using System.Globalization;
 
 public static class Program
 {
-	public static void Main()
+	public static void Main(string[] args)
 	{
-		Game game = new Game { Paced = true };
+		Game game = new Game(args.Length > 0 ? int.Parse(args[0]) : 480, args.Length > 1 ? int.Parse(args[1]) : 800) { Paced = true };
 		Console.WriteLine("start");
 		Console.WriteLine(game.Report());
 		string line;
