@@ -696,7 +696,7 @@ public class GameController : MonoBehaviour
         Time.timeScale = 1;
         hideItems();
       }
-      else if (conatin(item_sell_rect, position))
+      else if (item_sell_button.active && conatin(item_sell_rect, position))
       {
         // A sale happens only when the selected item in the selected colour has at least one in
         // stock. The coin value depends only on the item type, not on its colour.
@@ -1042,7 +1042,7 @@ public class GameController : MonoBehaviour
           double diffTIme = (now - oldTime).TotalSeconds;
           // The cast binds before the division, so this is whole seconds divided by the offline
           // period. For example, 3,700 seconds away with a period of 300 gives 12 coins. A clock
-          // set back gives a negative value, which later adds a negative amount.
+          // set back gives a negative value, which earns nothing below.
           mEarned = (int)diffTIme / World.IncrementCoinOfflineDuration;
           Debug.Log("oldTime: " + oldTime.ToString());
           Debug.Log("old: " + old.ToString());
@@ -1055,7 +1055,7 @@ public class GameController : MonoBehaviour
           // Above the limit, offline time earns nothing. Otherwise the earnings are capped so the
           // total lands exactly on the limit; with 95 coins, a limit of 100 and 12 earned, only 5
           // are granted.
-          if (World.getCoinNumber() > World.getCoinNumberLimit())
+          if (World.getCoinNumber() > World.getCoinNumberLimit() || mEarned < 0)
           {
             //本身已经不再收金币
             mEarned = 0;

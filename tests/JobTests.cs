@@ -240,6 +240,9 @@ public class JobTests
 		game.Tap("item_sell_button");
 		Assert.Equal(44, World.getCoinNumber());
 		Assert.Equal(1, PlayerPrefs.GetInt("p_4_1"));
+		game.Tap("item_deng");
+		game.Tap("item_sell_button");
+		Assert.Equal(44, World.getCoinNumber());
 		game.Tap("color_lv");
 		game.Tap("item_sell_button");
 		Assert.Equal(44, World.getCoinNumber());
