@@ -24,8 +24,6 @@ public class BigCoin : SpecialCoin
 	//Override onfalldow
 	public override void OnFallDown(GameController controller) {
 		Debug.Log("BigCoinShow OnFallDown...................");
-		// systemTime is never read here.
-		int systemTime = Environment.TickCount;
 		World.addCoinNumber(2);
 		// addXP returns true when a level is gained, which triggers the level-up.
 		if(GameController.level.addXP(4)) {

@@ -799,8 +799,7 @@ public class GameController : MonoBehaviour
       objectlist.Add(gObject);
       fallObjectList.Add(gObject);
       Debug.Log("new a gold coin: " + (Environment.TickCount - start));
-      int cur = Environment.TickCount;
-      World.EnableFallDownStartTime = cur; //只能掉一次金币
+      World.EnableFallDownStartTime = Environment.TickCount; //只能掉一次金币
     }
   }
 
@@ -989,7 +988,6 @@ public class GameController : MonoBehaviour
   	// The flag keeps pause and quit from saving twice in a row. It is cleared again only in OnGUI,
   	// after the welcome screen is shown.
   	if(!mApplicationPause){
-  		int cur = Environment.TickCount;
       level.save();
       // Pending offline coins are banked before the count is saved, so earnings not yet claimed on
       // the welcome screen are not lost.
@@ -1025,7 +1023,6 @@ public class GameController : MonoBehaviour
   bool mApplicationPause = true;
   void OnGUI()
   {
-   	int cur = Environment.TickCount;
     // mApplicationPause starts true, so this block runs on the first OnGUI of a session and again
     // after each pause(). It works out offline earnings and shows the welcome screen. The coins
     // are only granted when the player taps continue, or at the next pause.
@@ -1123,8 +1120,7 @@ public class GameController : MonoBehaviour
     Debug.Log("showWall");
     if (!World.WallShow)
     {
-    	int cur = Environment.TickCount;
-    	World.WallCountnueStartTime = cur;
+    	World.WallCountnueStartTime = Environment.TickCount;
       World.WallShow = true;
       WallController wc = wall1.GetComponent<WallController>();
       wc.mDirection = 1;

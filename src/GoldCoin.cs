@@ -8,8 +8,6 @@ public class GoldCoin : PObject
 	public GoldCoin(Vector3 point)
 	{
 		name = "GoldCoin";
-		// systemTime is never read in the constructor.
-		int systemTime = Environment.TickCount;
 			OnLoad();
 			monster.transform.position = new Vector3(0, 0, 0);
 

@@ -17,8 +17,7 @@ public class WelcomeView : MonoBehaviour {
 		// Milliseconds to whole seconds: 30000 shows as 30, 27000 as 27.
 		string onlineTime = "While playing : " + World.IncrementCoinDuration/1000 + " seconds/per coin\n\n";
 		string displayMaxCoin = "Coins gained this way can't put your \ntotal coins above " + World.getCoinNumberLimit()+".";
-		string totalString = incrementCoin + offlineTime + onlineTime + displayMaxCoin;
-		guiText.text = totalString;
+		guiText.text = incrementCoin + offlineTime + onlineTime + displayMaxCoin;
 	}
 	
 	void OnGUI() {
