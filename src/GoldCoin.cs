@@ -16,7 +16,7 @@ public class GoldCoin : PObject
 			monster.rigidbody.velocity = new Vector3(0, -0.9f, 0);
 	}
 
-	private static int goldCoinExpress = 1;
+	private static int goldCoinValue = 1;
 	
 	
 	//Override onload
@@ -30,7 +30,7 @@ public class GoldCoin : PObject
 		// The catch time is recorded before getCombineNumber is called, so this coin is included
 		// in the combo count.
 		int systemTime = Environment.TickCount;
-		World.addCoinNumber(goldCoinExpress);
+		World.addCoinNumber(goldCoinValue);
 		GameController.coinDropTime.Add(systemTime);
 
 		int combine = controller.getCombineNumber();

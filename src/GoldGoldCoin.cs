@@ -12,7 +12,7 @@ public class GoldGoldCoin : SpecialCoin
 		monster.rigidbody.velocity = new Vector3(0, -2, 0);
 	}
 	
-	private static int goldCoinExpress = 1;
+	private static int goldCoinValue = 1;
 	
 	
 	//Override onload

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class IntroductionView : MonoBehaviour {
-	private string s = "" +
+	private string introductionText = "" +
 			"Buy a coin pusher machine for your phone! \n" +
 			"The best arcade on Android! \n" +
 			"Try your best to get more coins as possible \n" +
@@ -17,7 +17,7 @@ public class IntroductionView : MonoBehaviour {
 			// Use this for initialization
 	void Awake () {
 		// The text is set once in Awake, and a GUIText must be on the same object.
-		guiText.text = s;
+		guiText.text = introductionText;
 	}
 	
 	// Update is called once per frame

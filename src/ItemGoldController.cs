@@ -14,32 +14,32 @@ public class ItemGoldController : MonoBehaviour {
 	void Update () {
         // The collection count for prize index picks one of seven textures, checked every frame.
         // Counts outside 0 to 6 leave the current texture.
-        int tColor = World.getCollection(index);
-        if (tColor == 0)
+        int tCollection = World.getCollection(index);
+        if (tCollection == 0)
         {
             guiTexture.texture = g0;
         }
-        else if (tColor == 1)
+        else if (tCollection == 1)
         {
             guiTexture.texture = g1;
         }
-        else if (tColor == 2)
+        else if (tCollection == 2)
         {
             guiTexture.texture = g2;
         }
-        else if (tColor == 3)
+        else if (tCollection == 3)
         {
             guiTexture.texture = g3;
         }
-        else if (tColor == 4)
+        else if (tCollection == 4)
         {
             guiTexture.texture = g4;
         }
-        else if (tColor == 5)
+        else if (tCollection == 5)
         {
             guiTexture.texture = g5;
         }
-        else if (tColor == 6)
+        else if (tCollection == 6)
         {
             guiTexture.texture = g6;
         }

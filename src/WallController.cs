@@ -13,7 +13,7 @@ public class WallController : MonoBehaviour {
 	private static int DIRECTION_FRONT;
 	private static int DIRECTION_BACK = 1;
 
-	private Vector3 mLocalPostion;
+	private Vector3 mStartPosition;
 	
 	// Use this for initialization
 	void Start () {
@@ -22,7 +22,7 @@ public class WallController : MonoBehaviour {
 	void OnEnable () {
 		// Records the start point on each enable, so every re-enable measures MAX_MOVE from the
 		// current position.
-		mLocalPostion = transform.position;
+		mStartPosition = transform.position;
 	}
 
 	/// <summary>
@@ -30,7 +30,7 @@ public class WallController : MonoBehaviour {
 	/// itself; only a wall moving with mDirection other than 1 clears World.WallShow.
 	/// </summary>
 	void FixedUpdate () {
-		if(Mathf.Abs(transform.position.y - mLocalPostion.y) > MAX_MOVE) {
+		if(Mathf.Abs(transform.position.y - mStartPosition.y) > MAX_MOVE) {
 			enabled = false;
 			if(mDirection == 1) {
 			}

@@ -13,7 +13,7 @@ public class WallController2 : MonoBehaviour {
 	private static int DIRECTION_FRONT;
 	private static int DIRECTION_BACK = 1;
 
-	private Vector3 mLocalPostion;
+	private Vector3 mStartPosition;
 	
 	// Use this for initialization
 	void Start () {
@@ -21,7 +21,7 @@ public class WallController2 : MonoBehaviour {
 
 	void OnEnable () {
 		// The start point is taken on every enable, so travel is measured afresh each time.
-		mLocalPostion = transform.position;
+		mStartPosition = transform.position;
 	}
 
 	/// <summary>
@@ -29,7 +29,7 @@ public class WallController2 : MonoBehaviour {
 	/// of y travel.
 	/// </summary>
 	void FixedUpdate () {
-		if(Mathf.Abs(transform.position.y - mLocalPostion.y) > MAX_MOVE) {
+		if(Mathf.Abs(transform.position.y - mStartPosition.y) > MAX_MOVE) {
 			enabled = false;
 			if(mDirection == 1) {
 			}

@@ -128,7 +128,7 @@ public class PrizeManager
     private static float min_y = 2.69714f;
     private static float max_x = -9.353592f;
     private static float max_y = 13.33674f;
-    public ArrayList p = new ArrayList();
+    public ArrayList outline = new ArrayList();
     private float EPS = 0.00001f;
 
     public PrizeManager()
@@ -136,13 +136,13 @@ public class PrizeManager
         coinNumber = 0;
         stagenumber = STAGE_ZERO;
         mPrizes.Clear();
-        // The first corner is repeated to close the outline, so edge i runs from p[i] to p[i+1]
-        // for i from 0 to 3 in PointInPolygon.
-        p.Add(new Point(min_x, min_y));
-        p.Add(new Point(min_x, max_y));
-        p.Add(new Point(max_x, max_y));
-        p.Add(new Point(max_x, min_y));
-        p.Add(new Point(min_x, min_y));
+        // The first corner is repeated to close the outline, so edge i runs from outline[i] to
+        // outline[i+1] for i from 0 to 3 in PointInPolygon.
+        outline.Add(new Point(min_x, min_y));
+        outline.Add(new Point(min_x, max_y));
+        outline.Add(new Point(max_x, max_y));
+        outline.Add(new Point(max_x, min_y));
+        outline.Add(new Point(min_x, min_y));
     }
 
     public void AddSpeicalCoin(string object_name)
@@ -280,7 +280,7 @@ public class PrizeManager
     /// </summary>
     public void handlerSliverCoin(ArrayList objectlist)
     {
-        Vector3 a = r();
+        Vector3 a = randomPoint();
         int index = Random.RandomRange(0, 9);
         if (index < 5)
         {
@@ -310,8 +310,8 @@ public class PrizeManager
 
     private void handlerBigCoin(ArrayList objectlist)
     {
-        Vector3 a = r();
-        // The big coin starts at height 50 instead of the 0.082 returned by r().
+        Vector3 a = randomPoint();
+        // The big coin starts at height 50 instead of the 0.082 returned by randomPoint().
         a.y = 50;
         BigCoin b = new BigCoin(a);
         objectlist.Add(b);
@@ -319,108 +319,109 @@ public class PrizeManager
 
     private void handlerBlueCoin(ArrayList objectlist)
     {
-        Vector3 vect = r();
+        Vector3 vect = randomPoint();
         BlueCoin bc = new BlueCoin(vect);
         objectlist.Add(bc);
     }
 
     private void handlerRed15Coin(ArrayList objectlist)
     {
-        Vector3 vect = r();
+        Vector3 vect = randomPoint();
         RedCoin15 rc = new RedCoin15(vect);
         objectlist.Add(rc);
     }
 
     private void handlerRed30Coin(ArrayList objectlist)
     {
-        Vector3 vect = r();
+        Vector3 vect = randomPoint();
         RedCoin30 rc = new RedCoin30(vect);
         objectlist.Add(rc);
     }
 
     private void handlerRed50Coin(ArrayList objectlist)
     {
-        Vector3 vect = r();
+        Vector3 vect = randomPoint();
         RedCoin50 rc = new RedCoin50(vect);
         objectlist.Add(rc);
     }
 
     private void handlerDarkBlueCoin(ArrayList objectlist)
     {
-        Vector3 vect = r();
+        Vector3 vect = randomPoint();
         DarkBuleCoin dbc = new DarkBuleCoin(vect);
         objectlist.Add(dbc);
     }
 
     private void handlerGoldGoldCoin(ArrayList objectlist)
     {
-        Vector3 vect = r();
+        Vector3 vect = randomPoint();
         GoldGoldCoin ggc = new GoldGoldCoin(vect);
         objectlist.Add(ggc);
     }
 
     private void handlerBaoxiang(ArrayList objectlist)
     {
-        // Prizes start above the 0.082 height from r(): at 5, or 7 for the Huangguan prize.
-        Vector3 vect = r();
+        // Prizes start above the 0.082 height from randomPoint(): at 5, or 7 for the Huangguan
+        // prize.
+        Vector3 vect = randomPoint();
         vect.y = 5;
-        Baoxiang mBaoxiang = new Baoxiang(vect, rc());
+        Baoxiang mBaoxiang = new Baoxiang(vect, randomColor());
         objectlist.Add(mBaoxiang);
     }
 
     private void handlerBeizi(ArrayList objectlist)
     {
-        Vector3 vect = r();
+        Vector3 vect = randomPoint();
         vect.y = 5;
-        Beizi mBeizi = new Beizi(vect, rc());
+        Beizi mBeizi = new Beizi(vect, randomColor());
         objectlist.Add(mBeizi);
     }
 
     private void handlerBook(ArrayList objectlist)
     {
-        Vector3 vect = r();
+        Vector3 vect = randomPoint();
         vect.y = 5;
-        Book mBook = new Book(vect, rc());
+        Book mBook = new Book(vect, randomColor());
         objectlist.Add(mBook);
     }
 
     private void handlerDeng(ArrayList objectlist)
     {
-        Vector3 vect = r();
+        Vector3 vect = randomPoint();
         vect.y = 5;
-        Deng mDeng = new Deng(vect, rc());
+        Deng mDeng = new Deng(vect, randomColor());
         objectlist.Add(mDeng);
     }
 
     private void handlerHuangguan(ArrayList objectlist)
     {
-        Vector3 vect = r();
+        Vector3 vect = randomPoint();
         vect.y = 7;
-        Huangguan mHuangguan = new Huangguan(vect, rc());
+        Huangguan mHuangguan = new Huangguan(vect, randomColor());
         objectlist.Add(mHuangguan);
     }
 
     private void handlerJiezhi(ArrayList objectlist)
     {
-        Vector3 vect = r();
+        Vector3 vect = randomPoint();
         vect.y = 5;
-        Jiezhi mJiezhi = new Jiezhi(vect, rc());
+        Jiezhi mJiezhi = new Jiezhi(vect, randomColor());
         objectlist.Add(mJiezhi);
     }
 
     private void handlerTouhuan(ArrayList objectlist)
     {
-        Vector3 vect = r();
+        Vector3 vect = randomPoint();
         vect.y = 5;
-        Touhuan mTouhuan = new Touhuan(vect, rc());
+        Touhuan mTouhuan = new Touhuan(vect, randomColor());
         objectlist.Add(mTouhuan);
     }
 
     private void handlerZuanshi(ArrayList objectlist)
     {
-        Vector3 vect = r();
+        Vector3 vect = randomPoint();
         vect.y = 5;
-        Zuanshi mZuanshi = new Zuanshi(vect, rc());
+        Zuanshi mZuanshi = new Zuanshi(vect, randomColor());
         objectlist.Add(mZuanshi);
     }
 
@@ -498,7 +499,7 @@ public class PrizeManager
     }
 
     /// <summary>
-    /// Winding-number test over the four edges of p. It returns -1 on an edge, 1 inside and 0
+    /// Winding-number test over the four edges of outline. It returns -1 on an edge, 1 inside and 0
     /// outside. An upward edge with a on its left adds one; a downward edge with a on its right
     /// subtracts one.
     /// </summary>
@@ -510,11 +511,11 @@ public class PrizeManager
         int res = 0;
         for (i = 0; i < n; i++)
         {
-            if (PointOnSeg(a, (Point)p[(i)], (Point)p[(i + 1)]) != 0)
+            if (PointOnSeg(a, (Point)outline[i], (Point)outline[i + 1]) != 0)
                 return -1;
-            cross12 = Dsign(cross1((Point)p[i], (Point)p[i + 1], a));
-            k1 = Dsign(((Point)p[i]).y - a.y);
-            k2 = Dsign(((Point)p[i + 1]).y - a.y);
+            cross12 = Dsign(cross1((Point)outline[i], (Point)outline[i + 1], a));
+            k1 = Dsign(((Point)outline[i]).y - a.y);
+            k2 = Dsign(((Point)outline[i + 1]).y - a.y);
             if (cross12 > 0 && k1 <= 0 && k2 > 0) res++;
             if (cross12 < 0 && k1 > 0 && k2 <= 0) res--;
         }
@@ -526,7 +527,7 @@ public class PrizeManager
     /// Redraws points in the corner range until one is strictly inside the outline. Points on an
     /// edge are redrawn too. Height is fixed at 0.082.
     /// </summary>
-    public Vector3 r()
+    public Vector3 randomPoint()
     {
         float x = Random.RandomRange(min_x, max_x);
         float z = Random.RandomRange(min_y, max_y);
@@ -544,7 +545,7 @@ public class PrizeManager
     /// <summary>
     /// The integer overload excludes its max, so colors fall in 1 to 4.
     /// </summary>
-    public int rc()
+    public int randomColor()
     {
         return Random.RandomRange(1, 5);
     }
