@@ -106,7 +106,7 @@ public class GameController : MonoBehaviour
   public static int ITEM_TOUHUAN = 7;
   public static int ITEM_ZUANSHI = 8;
 
-  public static int itemStatus = 1;
+  public static int itemStatus = ITEM_BAOXIANG;
   public static int colorStatus = World.NONE_COLOR;
 
   public static string[] item_name = { "", "baoxiang", "beizi", "book", "deng", "huangguan", "jiezhi", "touhuan", "zuanshi" };
@@ -894,13 +894,13 @@ public class GameController : MonoBehaviour
       objectlist.Add(o);
     }
     // The rewards run only after objectlist has been rebuilt, because the spawn calls below add
-    // new objects to it. A result of 2 plays the prize sound, and any other non-negative result
-    // plays the special coin sound.
+    // new objects to it. A result of STAGE_TWO plays the prize sound, and any other non-negative
+    // result plays the special coin sound.
     for (int i = 0; i < GoldCoinNumber; ++i)
     {
       Debug.Log("One Coin Fall");
       int result = mPrizeManager.increnment(objectlist);
-      if (result == 2)
+      if (result == PrizeManager.STAGE_TWO)
       {
       	if(!PrizeShowSound.audio.isPlaying){
       		PrizeShowSound.audio.Play(); 
@@ -956,12 +956,12 @@ public class GameController : MonoBehaviour
     if (len >= 1)
     {
       num = 1;
-      lastcoins = (int)(coinDropTime[len - 1]);
+      lastcoins = (int)coinDropTime[len - 1];
       len--;
     }
     while (len >= 1)
     {
-      int next = (int)(coinDropTime[len - 1]);
+      int next = (int)coinDropTime[len - 1];
       if ((lastcoins - next) > 800)
         break;
       lastcoins = next;

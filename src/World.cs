@@ -241,7 +241,7 @@ public class PrizeManager
     /// <summary>
     /// Counts inserted coins. On every World.mPrizeCoinNumber-th coin the stage goes ZERO, ONE,
     /// TWO, then back to ZERO. It spawns a silver coin, a random special coin or a random prize and
-    /// returns 0, 1 or 2. Other coins return -2. The test is equality, so mPrizeCoinNumber must be
+    /// returns the stage it ran (0, 1 or 2). Other coins return -2. The test is equality, so mPrizeCoinNumber must be
     /// at least 1.
     /// </summary>
     public int increnment(ArrayList objectlist)
@@ -254,19 +254,19 @@ public class PrizeManager
             {
                 stagenumber = STAGE_ONE;
                 handlerSliverCoin(objectlist);
-                return 0;
+                return STAGE_ZERO;
             }
-            else if ((STAGE_ONE == stagenumber))
+            else if (STAGE_ONE == stagenumber)
             {
                 stagenumber = STAGE_TWO;
                 incrementRandomCoin(objectlist);
-                return 1;
+                return STAGE_ONE;
             }
-            else if ((STAGE_TWO == stagenumber))
+            else if (STAGE_TWO == stagenumber)
             {
                 stagenumber = STAGE_ZERO;
                 incrementRandomPrizes(objectlist);
-                return 2;
+                return STAGE_TWO;
             }
             return -1;
         }
