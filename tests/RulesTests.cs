@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules the jobs rest on: Level, World and PrizeManager.</summary>
+/// <summary>The rules that play rests on: Level, World and PrizeManager.</summary>
 public class RulesTests
 {
 	public RulesTests()

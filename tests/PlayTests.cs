@@ -2,10 +2,10 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The jobs of the game, each run from GameController in the example's scene, by taps.</summary>
-public class JobTests
+/// <summary>What a player does, each run from GameController in the example's scene, by taps.</summary>
+public class PlayTests
 {
-	public JobTests()
+	public PlayTests()
 	{
 		Run.NewPrefs();
 	}
