@@ -241,8 +241,8 @@ public class PrizeManager
     /// <summary>
     /// Counts inserted coins. On every World.mPrizeCoinNumber-th coin the stage goes ZERO, ONE,
     /// TWO, then back to ZERO. It spawns a silver coin, a random special coin or a random prize and
-    /// returns the stage it ran (0, 1 or 2). Other coins return -2. The test is equality, so mPrizeCoinNumber must be
-    /// at least 1.
+    /// returns the stage it ran (0, 1 or 2). Other coins return -2. The test is equality, so
+    /// mPrizeCoinNumber must be at least 1.
     /// </summary>
     public int increnment(ArrayList objectlist)
     {
